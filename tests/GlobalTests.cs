@@ -29,7 +29,7 @@ namespace DayZUninstaller.Tests
             File.WriteAllText(Path.Combine(dir, "steam_appid.txt"), "1024020");
             string home = Directory.CreateTempSubdirectory().FullName;
             string documents = Directory.CreateDirectory(Path.Combine(home, "Documents")).FullName;
-            var start = new ProcessStartInfo("dotnet", typeof(Global).Assembly.Location)
+            var start = new ProcessStartInfo("dotnet", new[] { typeof(Global).Assembly.Location })
             {
                 WorkingDirectory = dir,
                 RedirectStandardOutput = true
