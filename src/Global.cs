@@ -16,15 +16,15 @@ namespace DayZUninstaller
         {
             // Resolved against the current directory, not the executable's folder, and the file is
             // read again on each call.
-            string spa = Path.Combine(Directory.GetCurrentDirectory(), "steam_appid.txt");
-            if (!File.Exists(spa))
+            string appIdPath = Path.Combine(Directory.GetCurrentDirectory(), "steam_appid.txt");
+            if (!File.Exists(appIdPath))
             {
                 return Distribution.Int;
             }
 
-            string spaText = File.ReadAllText(spa).Trim();
+            string appIdText = File.ReadAllText(appIdPath).Trim();
             int appId = 0;
-            int.TryParse(spaText, out appId);
+            int.TryParse(appIdText, out appId);
 
             switch(appId)
             {
